@@ -1,3 +1,5 @@
+using OrderStacks.model.manager.multiplayer;
+
 namespace OrderStacks.model.manager
 {
     /// <summary>

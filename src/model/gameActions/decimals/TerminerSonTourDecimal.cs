@@ -85,24 +85,23 @@ namespace OrderStacks.model.gameActions.decimals
                 playableUpSize = playableUpCard.Count;
                 hand.ForEach(delegate (card.Card card)
                 {
-                    // The index runs up to the count of found cards but is used as a stack index
-                    // in getStack.
+                    // A card also counts when it is one step from a card already found, as it can be laid on it.
                     for (int i = 0; i < playableDownCard.Count; i++)
                     {
-                        if (card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value + 1) == 0 ||
-                        card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value + new decimal(0.1)) == 0 ||
-                        card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value + new decimal(0.2)) == 0 ||
-                        card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value + new decimal(0.3)) == 0)
+                        if (card.Value.CompareTo(playableDownCard[i].Value + 1) == 0 ||
+                        card.Value.CompareTo(playableDownCard[i].Value + new decimal(0.1)) == 0 ||
+                        card.Value.CompareTo(playableDownCard[i].Value + new decimal(0.2)) == 0 ||
+                        card.Value.CompareTo(playableDownCard[i].Value + new decimal(0.3)) == 0)
                         {
                             playableDownCard.Add(card);
                         }
                     }
                     for (int i = 0; i < playableUpCard.Count; i++)
                     {
-                        if (card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value - 1) == 0 ||
-                        card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value - new decimal(0.1)) == 0 ||
-                        card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value - new decimal(0.2)) == 0 ||
-                        card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value - new decimal(0.3)) == 0)
+                        if (card.Value.CompareTo(playableUpCard[i].Value - 1) == 0 ||
+                        card.Value.CompareTo(playableUpCard[i].Value - new decimal(0.1)) == 0 ||
+                        card.Value.CompareTo(playableUpCard[i].Value - new decimal(0.2)) == 0 ||
+                        card.Value.CompareTo(playableUpCard[i].Value - new decimal(0.3)) == 0)
                         {
                             playableUpCard.Add(card);
                         }

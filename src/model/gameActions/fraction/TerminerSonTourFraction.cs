@@ -109,11 +109,10 @@ namespace OrderStacks.model.gameActions.fraction
                 playableMultipleSize = playableMultipleCard.Count;
                 hand.ForEach(delegate (card.Card card)
                 {
-                    // The index runs up to the count of found cards but is used as a stack index
-                    // in getStack.
-                    for (int i = 0; i < playableMultipleCard.Count; i++)
+                    // A card also counts when it is a multiple of a card found in an earlier pass, as it can be laid on it.
+                    for (int i = 0; i < playableMultipleSize; i++)
                     {
-                        if (((card.cardType.FractionCard)card).Fraction.isMultiple(((card.cardType.FractionCard)ListOrderedStacks.getStack(i).Peek()).Fraction))
+                        if (((card.cardType.FractionCard)card).Fraction.isMultiple(((card.cardType.FractionCard)playableMultipleCard[i]).Fraction))
                         {
                             playableMultipleCard.Add(card);
                         }

@@ -1,10 +1,5 @@
-using OrderStacks.model.piece;
-using OrderStacks.Annotations;
-using OrderStacks.dao;
-using OrderStacks.model.manager.singleplayer;
 using Xamarin.Essentials;
 using static OrderStacks.model.manager.multiplayer.MultiplayerGameManager;
-using OrderStacks.model.manager.multiplayer.callback;
 
 namespace OrderStacks.model.manager.multiplayer
 {
