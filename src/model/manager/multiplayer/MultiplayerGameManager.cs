@@ -69,9 +69,10 @@ namespace OrderStacks.model.manager.multiplayer
             int current = players.IndexOf(this.CurrentPlayer);
             for (int i = 1; i <= players.Count; i++)
             {
-                if (players[(current + i) % players.Count].CardList.Count > 0)
+                Player next = players[(current + i) % players.Count];
+                if (next.CardList.Count > 0)
                 {
-                    this.CurrentPlayer = players[(current + i) % players.Count];
+                    this.CurrentPlayer = next;
                     break;
                 }
             }
