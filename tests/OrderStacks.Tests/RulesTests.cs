@@ -36,6 +36,7 @@ namespace OrderStacks.Tests
         [Theory]
         [InlineData(0, "30 20 5")]
         [InlineData(1, "4.5 4.3 2")]
+        [InlineData(1, "4.5 3.5 2")]
         [InlineData(2, "1/3 1/6 1/5")]
         public void EachGameLaysRefusesAndEndsTurns(int game, string cards)
         {
@@ -85,12 +86,13 @@ namespace OrderStacks.Tests
             Assert.Equal(multiple, ((FractionCard)Parse(a)).Fraction.isMultiple(((FractionCard)Parse(b)).Fraction));
         }
 
-        // Tops: rising stacks on rise, falling stacks on fall. A stuck pair ends the game; one last
-        // card that fits, or a hand of several cards a step away from the tops, does not.
+        // Tops: rising stacks on rise, falling stacks on fall. A stuck pair ends the game, even when
+        // one of its cards fits two stacks; one last card that fits, or a hand of several cards a
+        // step away from the tops, does not.
         [Theory]
         [InlineData(0, "98", "2", "50 60", "88", "88 12 50")]
-        [InlineData(1, "9.8", "0.2", "5 6", "9.5", "9.7 9.6 9.5 5")]
-        [InlineData(2, "11/12", "1/5", "1/2 1/3", "2/5", "2/5 3/5 4/5 3/10")]
+        [InlineData(1, "9.8", "0.2", "0.1 5", "9.5", "9.7 9.6 9.5 5")]
+        [InlineData(2, "1/2", "1/5", "1/4 2/9", "2/5", "1/4 1/6 1/8 2/5 3/5 3/10")]
         public void EachGameEndsWhenTheHandIsStuck(int game, string rise, string fall, string stuck, string lastCard, string steps)
         {
             (GameMode mode, Player player) = Loaded(game);

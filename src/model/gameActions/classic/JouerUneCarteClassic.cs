@@ -23,7 +23,7 @@ namespace OrderStacks.model.gameActions.classic
         public override bool play(decimal valueCard, List<card.Card> CurrentHand, int orderedStackSelected, Player player, List<card.Card> CurrentCardPlayed)
         {
             // Only the first card in the hand matching valueCard is considered; a match with a bad
-            // stack index records StrCantGetStack and keeps scanning.
+            // stack index is refused with StrCantGetStack.
             foreach (card.Card crd in CurrentHand)
             {
                 if (valueCard.CompareTo(crd.Value) == 0)
@@ -53,10 +53,10 @@ namespace OrderStacks.model.gameActions.classic
                     else
                     {
                         this.ErrorMessage = Resx.AppResources.StrCantGetStack;
+                        return false;
                     }
                 }
             }
-            // This overwrites any StrCantGetStack set in the loop.
             this.ErrorMessage = Resx.AppResources.StrCardDoesntExist;
 
             return false;

@@ -23,6 +23,7 @@ namespace OrderStacks.model.gameActions.classic
             // Fills the hand up to nbMaxCard; if the hand is already full or over, the count is
             // zero or less and nothing is drawn.
             int nbCardToPick = nbMaxCard - CurrentHand.Count;
+            Random random = new Random();
 
             for (int i=0;i<nbCardToPick;i++)
             {
@@ -31,7 +32,6 @@ namespace OrderStacks.model.gameActions.classic
                 {
                     return;
                 }
-                Random random = new Random();
                 int pickedCard = random.Next(0, deck.size());
 
                 // The card is handed to the player before it is removed from the deck, so it is

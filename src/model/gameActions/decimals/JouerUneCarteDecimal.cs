@@ -24,7 +24,7 @@ namespace OrderStacks.model.gameActions.decimals
         public override bool play(decimal valueCard, List<card.Card> CurrentHand, int orderedStackSelected, Player player, List<card.Card> CurrentCardPlayed)
         {
             // Only the first card in the hand whose value equals valueCard is considered; a match
-            // with a bad stack index records StrCantGetStack and keeps scanning.
+            // with a bad stack index is refused with StrCantGetStack.
             foreach (card.Card crd in CurrentHand)
             {
                 if (valueCard.CompareTo(crd.Value) == 0)
@@ -55,10 +55,10 @@ namespace OrderStacks.model.gameActions.decimals
                     else
                     {
                         this.ErrorMessage = Resx.AppResources.StrCantGetStack;
+                        return false;
                     }
                 }
             }
-            // This overwrites any StrCantGetStack set in the loop.
             this.ErrorMessage = Resx.AppResources.StrCardDoesntExist;
 
             return false;
@@ -81,10 +81,12 @@ namespace OrderStacks.model.gameActions.decimals
                 stack.Push(card);
                 return true;
             }
-            // A card may also go the wrong way when it is within 0.1, 0.2 or 0.3 of the top in
-            // either direction; on a top of 4.5, both 4.2 and 4.8 are accepted. Decimal comparison
-            // keeps these steps exact.
-            if (card.Value.CompareTo(stack.Peek().Value - new decimal(0.1)) == 0 ||
+            // A card may also go the wrong way when it is 0.1, 0.2, 0.3 or 1 from the top in
+            // either direction; on a top of 4.5, 4.2, 4.8, 3.5 and 5.5 are accepted. Decimal
+            // comparison keeps these steps exact.
+            if (card.Value.CompareTo(stack.Peek().Value - 1) == 0 ||
+                card.Value.CompareTo(stack.Peek().Value + 1) == 0 ||
+                card.Value.CompareTo(stack.Peek().Value - new decimal(0.1)) == 0 ||
                 card.Value.CompareTo(stack.Peek().Value + new decimal(0.1)) == 0 ||
                 card.Value.CompareTo(stack.Peek().Value - new decimal(0.2)) == 0 ||
                 card.Value.CompareTo(stack.Peek().Value + new decimal(0.2)) == 0 ||

@@ -119,13 +119,20 @@ namespace OrderStacks.model.gameActions.decimals
                 }
             }
 
+            // A card found on several stacks, or in both lists, is counted once.
             playableDownCard.ForEach(delegate (card.Card card)
             {
-                playableCard.Add(card);
+                if (!playableCard.Contains(card))
+                {
+                    playableCard.Add(card);
+                }
             });
             playableUpCard.ForEach(delegate (card.Card card)
             {
-                playableCard.Add(card);
+                if (!playableCard.Contains(card))
+                {
+                    playableCard.Add(card);
+                }
             });
             // played is reset at the end of each card so every card is judged on its own.
             bool played = false;

@@ -23,7 +23,7 @@ namespace OrderStacks.model.gameActions.fraction
         public override bool play(decimal valueCard, List<card.Card> CurrentHand, int orderedStackSelected, Player player, List<card.Card> CurrentCardPlayed)
         {
             // Only the first card in the hand whose value equals valueCard is considered; a match
-            // with a bad stack index records StrCantGetStack and keeps scanning.
+            // with a bad stack index is refused with StrCantGetStack.
             foreach (card.Card crd in CurrentHand)
             {
                 if (valueCard.CompareTo(crd.Value) == 0)
@@ -57,11 +57,10 @@ namespace OrderStacks.model.gameActions.fraction
                     else
                     {
                         this.ErrorMessage = Resx.AppResources.StrCantGetStack;
+                        return false;
                     }
                 }
             }
-            // This overwrites any StrCantGetStack set inside the loop, so a bad stack index ends
-            // with the "card doesn't exist" message.
             this.ErrorMessage = Resx.AppResources.StrCardDoesntExist;
 
             return false;

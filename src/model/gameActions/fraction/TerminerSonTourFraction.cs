@@ -85,8 +85,7 @@ namespace OrderStacks.model.gameActions.fraction
                     hand.Add(card);
                 });
 
-            // A card that is a multiple of several stack tops is added once per matching stack, so
-            // duplicates can appear in playableMultipleCard.
+            // A card that is a multiple of several stack tops is added once only.
             hand.ForEach(delegate (card.Card card)
             {
                 for (int i = 0; i < this.ListOrderedStacks.Size; i++)
@@ -94,6 +93,7 @@ namespace OrderStacks.model.gameActions.fraction
                     if (((card.cardType.FractionCard)card).Fraction.isMultiple(((card.cardType.FractionCard)ListOrderedStacks.getStack(i).Peek()).Fraction))
                     {
                         playableMultipleCard.Add(card);
+                        break;
                     }
                 }
             });
@@ -115,6 +115,7 @@ namespace OrderStacks.model.gameActions.fraction
                         if (((card.cardType.FractionCard)card).Fraction.isMultiple(((card.cardType.FractionCard)playableMultipleCard[i]).Fraction))
                         {
                             playableMultipleCard.Add(card);
+                            break;
                         }
                     }
                 });
